@@ -23,7 +23,7 @@ namespace DrawMethod_PYSzf
             double x = dic["x"];
             double y = dic["y"];
             double z = dic["z"];
-            double beiPianJiao = dic["北偏角"];
+            double beiPianJiao = dic["北偏角"] * Math.PI / 180;
             //右偏角数值应该是从北顺时针到y坐标轴正方向的角度
             double youPianJiao = dic["右偏角"] * Math.PI / 180;
             // A closed rectangle in the local XZ plane (y = 0), PYSW wide and PYH tall. It is
