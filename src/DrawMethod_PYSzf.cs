@@ -9,9 +9,9 @@ namespace DrawMethod_PYSzf
         public (string[], Action<Dictionary<string, string>, Dictionary<string, double>, List<ulong>>) DrawMethod()
         {
             return (new string[] { "PYSzf" },
-                (a, b, c) => { myDraw(a, b, c); });
+                (a, b, c) => { Draw(a, b, c); });
         }
-        void myDraw(Dictionary<string, string> legendDic, Dictionary<string,double> dic,List<ulong> tempIds)
+        void Draw(Dictionary<string, string> legendDic, Dictionary<string,double> dic,List<ulong> tempIds)
         {
             // With no measurements, the host's default road drawing is used instead. Any other set
             // must hold every key read below, or the indexer throws KeyNotFoundException.
