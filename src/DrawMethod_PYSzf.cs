@@ -17,9 +17,9 @@ namespace DrawMethod_PYSzf
             // must hold every key read below, or the indexer throws KeyNotFoundException.
             if (dic.Count == 0) { BuildRoadExtension.BuildRoad(this, tempIds); return; }
             double h1 = dic["H1"];
-            double wphPeng = dic["PYSW"];
-            double hPeng = dic["PYH"];
-            double w1height = dic["W1"];
+            double width = dic["PYSW"];
+            double height = dic["PYH"];
+            double w1 = dic["W1"];
             double x = dic["x"];
             double y = dic["y"];
             double z = dic["z"];
@@ -29,10 +29,10 @@ namespace DrawMethod_PYSzf
             // A closed rectangle in the local XZ plane (y = 0), PYSW wide and PYH tall. It is
             // offset W1 along −X and H1 downward.
             Mrx.Plugin.Point[] pts = new Mrx.Plugin.Point[] {
-                new Mrx.Plugin.Point(-w1height,0,-h1),
-                new Mrx.Plugin.Point(-w1height,0,-h1-hPeng),
-                new Mrx.Plugin.Point(-w1height-wphPeng,0,-h1-hPeng),
-                new Mrx.Plugin.Point(-w1height-wphPeng,0,-h1) };
+                new Mrx.Plugin.Point(-w1,0,-h1),
+                new Mrx.Plugin.Point(-w1,0,-h1-height),
+                new Mrx.Plugin.Point(-w1-width,0,-h1-height),
+                new Mrx.Plugin.Point(-w1-width,0,-h1) };
             var id = Mrx.Plugin.CCreateObject.CreatePline(ref pts[0], pts.Length, true);
             // Rotate before moving so the turn pivots on the local origin rather than on the
             // insertion point. The subtracted π/2 lines the local axis up with the site's heading.
